@@ -1,0 +1,39 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ImageDownloader : MonoBehaviour
+{
+
+    public GameObject myImageGO;
+
+    public string android="android";
+    public string ios="ios";
+
+
+
+    private void Awake()
+    {
+
+
+
+        StartCoroutine(LoadImage(android));
+    }
+
+   
+    IEnumerator LoadImage(string loadedURL)
+    {
+        Texture2D temp = new Texture2D(0, 0);
+        WWW www = new WWW(loadedURL);
+        yield return www;
+        temp = www.texture;
+        // The rect spans the whole downloaded texture and the 0.5, 0.5 pivot centres the sprite.
+        Sprite sprite = Sprite.Create(temp, new Rect(0, 0, temp.width, temp.height), new Vector2(0.5f, 0.5f));
+
+        Transform thumb = myImageGO.transform;
+        thumb.GetComponent<Image>().sprite = sprite;
+    }
+
+
+}
