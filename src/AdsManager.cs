@@ -57,6 +57,7 @@ public class AdsManager : MonoBehaviour
 
 
 		currentLevel = PlayerPrefs.GetInt("LevelID");
+		RequestBanner ();
 
     }
 

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// The game's money component.
+public class T_Money : MonoBehaviour
+{
+}
