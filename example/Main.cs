@@ -16,7 +16,7 @@ public static class Example
 		downloader.android = args[0];
 		PlayerPrefs.SetInt("LevelID", int.Parse(args[1]));
 		GameObject.Play();
-		Debug.Log($"level {ads.currentLevel}, sprite {image.sprite.rect.width}x{image.sprite.rect.height}");
+		Debug.Log($"level {ads.currentLevel}, sprite {image.sprite?.rect.width}x{image.sprite?.rect.height}");
 		ads.FailedReklamGoster();
 		ads.SuccessReklamGoster();
 		crossAd.GoLink();

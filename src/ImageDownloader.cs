@@ -25,8 +25,10 @@ public class ImageDownloader : MonoBehaviour
     IEnumerator LoadImage(string loadedURL)
     {
         Texture2D temp = new Texture2D(0, 0);
-        WWW www = new WWW(loadedURL);
+        using WWW www = new WWW(loadedURL);
         yield return www;
+        Destroy(temp);
+        if (www.error != null) yield break;
         temp = www.texture;
         // The rect spans the whole downloaded texture and the 0.5, 0.5 pivot centres the sprite.
         Sprite sprite = Sprite.Create(temp, new Rect(0, 0, temp.width, temp.height), new Vector2(0.5f, 0.5f));

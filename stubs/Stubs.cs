@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public class MonoBehaviour
 	{
-		public GameObject gameObject;
+		public static void Destroy(object obj) { }
 		public void StartCoroutine(IEnumerator routine) { while (routine.MoveNext()) { } }
 	}
 
@@ -20,7 +20,7 @@ namespace UnityEngine
 		public Transform transform => new(this);
 		public T AddComponent<T>() where T : MonoBehaviour, new()
 		{
-			T component = new() { gameObject = this };
+			T component = new();
 			components.Add(component); kept.Add(component); added.Add(component);
 			return component;
 		}
@@ -49,7 +49,7 @@ namespace UnityEngine
 
 	public static class Application { public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url); }
 
-	public class WWW
+	public class WWW : IDisposable
 	{
 		byte[] body;
 		public string error;
