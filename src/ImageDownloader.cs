@@ -33,8 +33,7 @@ public class ImageDownloader : MonoBehaviour
         // The rect spans the whole downloaded texture and the 0.5, 0.5 pivot centres the sprite.
         Sprite sprite = Sprite.Create(temp, new Rect(0, 0, temp.width, temp.height), new Vector2(0.5f, 0.5f));
 
-        Transform thumb = myImageGO.transform;
-        thumb.GetComponent<Image>().sprite = sprite;
+        myImageGO.transform.GetComponent<Image>().sprite = sprite;
     }
 
 
