@@ -24,14 +24,14 @@ public class ImageDownloader : MonoBehaviour
    
     IEnumerator LoadImage(string loadedURL)
     {
-        Texture2D temp = new Texture2D(0, 0);
+        Texture2D texture = new Texture2D(0, 0);
         using WWW www = new WWW(loadedURL);
         yield return www;
-        Destroy(temp);
+        Destroy(texture);
         if (www.error != null) yield break;
-        temp = www.texture;
+        texture = www.texture;
         // The rect spans the whole downloaded texture and the 0.5, 0.5 pivot centres the sprite.
-        Sprite sprite = Sprite.Create(temp, new Rect(0, 0, temp.width, temp.height), new Vector2(0.5f, 0.5f));
+        Sprite sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
 
         myImageGO.transform.GetComponent<Image>().sprite = sprite;
     }
